@@ -5,7 +5,6 @@ namespace AxIEBrowser
     using System.Windows.Forms;
     using Microsoft.Win32;
     using System.Runtime.InteropServices;
-    using A = System.Windows.Forms.AxHost;
     using System.Runtime.CompilerServices;
     
     
